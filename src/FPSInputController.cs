@@ -85,7 +85,7 @@ public class FPSInputController : MonoBehaviour
             Debug.Log ( e );
             //write to file
             touchsensewriter = new StreamWriter(Application.persistentDataPath + "/touchsensereader");
-            touchsensewriter.WriteLine("0.05f");
+            touchsensewriter.WriteLine("0.05");
             touchsensewriter.Close();
         }
     }
