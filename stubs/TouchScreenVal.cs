@@ -23,7 +23,7 @@ public class TouchScreenVal
 		moved = new Vector2(0f, 0f);
 		foreach (Touch touch in Input.touches)
 		{
-			if (touch.phase == TouchPhase.Began && area.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y)))
+			if (touch.phase == TouchPhase.Began && area.Contains(touch.guiPosition))
 			{
 				fingers.Add(touch.fingerId);
 				pressed = true;

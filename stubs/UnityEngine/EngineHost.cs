@@ -126,6 +126,9 @@ namespace UnityEngine
 		public int fingerId;
 		public Vector2 position, deltaPosition;
 		public TouchPhase phase;
+
+		// The same point in GUI coordinates, from the top left.
+		internal Vector2 guiPosition { get { return new Vector2(position.x, Screen.height - position.y); } }
 	}
 
 	public static class Input
@@ -144,7 +147,7 @@ namespace UnityEngine
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
 		{
 			foreach (Touch touch in Input.touches)
-				if (position.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y)))
+				if (position.Contains(touch.guiPosition))
 					value = leftValue + (touch.position.x - position.x) / position.width * (rightValue - leftValue);
 			return value;
 		}
