@@ -73,22 +73,26 @@ public static class Game
 		return Describe();
 	}
 
-	// The level, time scale, active objects and what is drawn; the settings on the menu; the aim,
-	// field of view and the animal's health in a level.
+	// The level, time scale, active objects, what is drawn and the sounds played; the settings and
+	// quality on the menu; the aim, field of view and the deer in a level.
 	public static string Describe()
 	{
 		string seen = "level " + Application.loadedLevel + " | time " + Time.timeScale
 			+ " | active: " + string.Join(" ", EngineHost.Objects.Where(o => o.activeSelf).Select(o => o.name))
-			+ " | drawn: " + string.Join(" ", EngineHost.Drawn);
+			+ " | drawn: " + string.Join(" ", EngineHost.Drawn)
+			+ " | sounds: " + string.Join(" ", EngineHost.Objects.Select(o => o.GetComponent<AudioSource>()).Where(a => a && a.isPlaying).Select(a => a.gameObject.name + " " + a.volume));
 		gamesettings settings = Find<gamesettings>();
 		if (settings)
-			seen += $" | gfx {settings.gfxslider.value} sfx {settings.sfxslider.value} bg {settings.bgsfxslider.value} touch {settings.touchsenseslider.value} cam {settings.camtoggle.isOn} | music {Find<monosoundcontroller>().soundtrack.volume}";
+			seen += $" | gfx {settings.gfxslider.value} sfx {settings.sfxslider.value} bg {settings.bgsfxslider.value} touch {settings.touchsenseslider.value} cam {settings.camtoggle.isOn} | quality {QualitySettings.GetQualityLevel()}";
 		FPSInputController player = Find<FPSInputController>();
 		if (player)
 		{
 			Vector3 aim = player.transform.eulerAngles;
-			Status animal = Find<Status>();
-			seen += $" | aim {aim.x:0.##} {aim.y:0.##} | fov {player.GetComponent<Camera>().fieldOfView} | health {(animal ? animal.hp.ToString() : "-")}";
+			Status status = Find<Status>();
+			Hit_Body deer = Find<Hit_Body>();
+			seen += $" | aim {aim.x:0.##} {aim.y:0.##} | fov {player.GetComponent<Camera>().fieldOfView} | deer: " + (deer
+				? $"health {(status ? status.hp.ToString() : "-")} speed {deer.agent.speed}" + (deer.anim.IsPlaying("Getting_Hypershot") ? " Getting_Hypershot" : "")
+				: "gone");
 		}
 		return seen;
 	}

@@ -85,8 +85,7 @@ public class GameTests
 		Write("grafix", "3");
 		Write("sfx", "0.25");
 		Write("camreader", "2");
-		Assert.EndsWith("gfx 3 sfx 0.25 bg 0.5 touch 0.05 cam True | music 0.5", Play("wait 0"));
-		Assert.Equal(3, QualitySettings.GetQualityLevel());
+		Assert.EndsWith("gfx 3 sfx 0.25 bg 0.5 touch 0.05 cam True | quality 3", Play("wait 0"));
 	}
 
 	[Fact]
@@ -104,31 +103,27 @@ public class GameTests
 		Play("slide gfxslider 2.7", "slide sfxslider 0.8", "slide touchsenseslider 0.2", "slide camtoggle 1");
 		Assert.Equal(new[] { "3", "0.8", "0.2", "1" }, new[] { "grafix", "sfx", "touchsensereader", "camreader" }.Select(Read));
 		Game.Start(dir);
-		Assert.EndsWith("gfx 3 sfx 0.8 bg 0.5 touch 0.2 cam True | music 0.5", Game.Describe());
+		Assert.EndsWith("gfx 3 sfx 0.8 bg 0.5 touch 0.2 cam True | quality 3", Game.Describe());
 	}
 
 	[Fact]
 	public void MusicVolumeFollowsItsSlider()
 	{
-		Assert.EndsWith("music 0.3", Play("slide bgsfxslider 0.3"));
+		Assert.Contains("sounds: music 0.3 |", Play("slide bgsfxslider 0.3"));
 	}
 
 	[Fact]
 	public void EffectsStartAtTheStoredVolume()
 	{
 		Play("slide sfxslider 0.7");
-		Hunt();
-		AudioSource effects = Game.Find<sfxsoundcontroller>().audio;
-		Assert.True(effects.isPlaying);
-		Assert.Equal(0.7f, effects.volume);
+		Assert.Contains("sounds: effects 0.7 |", Hunt());
 	}
 
 	[Fact]
 	public void WithoutAnEffectsFileTheDefaultIsWrittenAndNothingPlays()
 	{
 		File.Delete(Path.Combine(dir, "sfx"));
-		Hunt();
-		Assert.False(Game.Find<sfxsoundcontroller>().audio.isPlaying);
+		Assert.Contains("sounds:  |", Hunt());
 		Assert.Equal("0.5", Read("sfx"));
 	}
 
@@ -186,7 +181,7 @@ public class GameTests
 	public void TheShootControlFiresABulletThatReachesTheAnimal()
 	{
 		Hunt();
-		Assert.EndsWith("health 60", Play("tap touchShoot"));
+		Assert.Contains("deer: health 60 ", Play("tap touchShoot"));
 		Assert.False(Active("bullet"));
 	}
 
@@ -206,8 +201,8 @@ public class GameTests
 		Assert.True(Active("pauseoverlay") && !Active("canvas"));
 		Assert.Contains("time 1 ", Play("tap contiunue"));
 		Assert.True(!Active("pauseoverlay") && Active("canvas"));
-		Assert.EndsWith("health 60", Play("tap touchShoot"));
-		Assert.Matches("^level 1 \\| time 1 .*health 100$", Play("tap Pause", "tap restart"));
+		Assert.Contains("deer: health 60 ", Play("tap touchShoot"));
+		Assert.Matches("^level 1 \\| time 1 .*deer: health 100 ", Play("tap Pause", "tap restart"));
 		Assert.StartsWith("level 0 | time 1 ", Play("tap Pause", "tap mainmenu"));
 	}
 
@@ -216,7 +211,7 @@ public class GameTests
 	{
 		Hunt("sincity");
 		Assert.StartsWith("level 3 ", Play("won", "tap contiunuenext"));
-		Assert.Matches("^level 3 .*health 100$", Play("tap touchShoot", "loss", "tap restartagain"));
+		Assert.Matches("^level 3 .*deer: health 100 ", Play("tap touchShoot", "loss", "tap restartagain"));
 		Assert.StartsWith("level 0 ", Play("loss", "tap mainmenuagain"));
 	}
 
@@ -241,21 +236,19 @@ public class GameTests
 	public void ABodyHitTakesDamageStopsAndTheBodyGoesAfterThreeSeconds()
 	{
 		Hunt();
-		Hit_Body body = Game.Find<Hit_Body>();
-		Play("tap touchShoot");
-		Assert.True(body.agent.speed == 0f && body.anim.IsPlaying("Getting_Hypershot") && body.HitSound.isPlaying);
-		Assert.Contains(" deer ", Play("tap Pause", "wait 5", "tap contiunue", "wait 2.9"));
-		Assert.DoesNotContain(" deer ", Play("wait 0.1"));
+		string hit = Play("tap touchShoot");
+		Assert.Contains(" hitsound 1 ", hit);
+		Assert.EndsWith("deer: health 60 speed 0 Getting_Hypershot", hit);
+		Assert.Contains("deer: health", Play("tap Pause", "wait 5", "tap contiunue", "wait 2.9"));
+		Assert.EndsWith("deer: gone", Play("wait 0.1"));
 	}
 
 	[Fact]
 	public void AHitOnAnAnimalWithoutStatusOnlyPlaysTheSound()
 	{
 		Hunt();
-		Hit_Body body = Game.Find<Hit_Body>();
 		UnityEngine.Object.Destroy(Game.Find<Status>());
-		Assert.Contains(" deer ", Play("tap touchShoot", "wait 5"));
-		Assert.True(body.HitSound.isPlaying);
-		Assert.False(body.agent.speed == 0f || body.anim.IsPlaying("Getting_Hypershot"));
+		Assert.Contains(" hitsound 1 ", Play("tap touchShoot"));
+		Assert.EndsWith("deer: health - speed 3.5", Play("wait 5"));
 	}
 }
