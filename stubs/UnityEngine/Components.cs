@@ -65,9 +65,12 @@ namespace UnityEngine
 				Vector3 offset = origin - go.transform.position;
 				float b = Vector3.Dot(offset, ray), c = Vector3.Dot(offset, offset) - sphere.radius * sphere.radius;
 				float root = b * b - c;
-				if (root < 0f || -b + Math.Sqrt(root) < 0f)
+				if (root < 0f)
 					continue;
-				float distance = Math.Max(-b - (float)Math.Sqrt(root), 0f);
+				float half = (float)Math.Sqrt(root);
+				if (-b + half < 0f)
+					continue;
+				float distance = Math.Max(-b - half, 0f);
 				if (distance < hitInfo.distance)
 					hitInfo = new RaycastHit { point = origin + ray * distance, distance = distance, collider = sphere };
 			}
