@@ -29,6 +29,7 @@ public class ActionCamOnOff : MonoBehaviour
         catch (Exception e)
         {
             Debug.Log(e);
+            if (camreader != null) camreader.Close();
         }
     }
 

@@ -83,6 +83,7 @@ public class FPSInputController : MonoBehaviour
         catch (Exception e)
         {
             Debug.Log ( e );
+            if (touchsensereader != null) touchsensereader.Close();
             //write to file
             touchsensewriter = new StreamWriter(Application.persistentDataPath + "/touchsensereader");
             touchsensewriter.WriteLine("0.05");

@@ -109,6 +109,7 @@ public class gamesettings : MonoBehaviour {
         catch (System.Exception e)
         {
             Debug.Log(e);
+            if (grafixreader != null) grafixreader.Close();
             // Only the graphics file is reset on a failed read; the other settings just keep their
             // control's current value.
             grafixwriter = new StreamWriter(Application.persistentDataPath + "/grafix");
@@ -126,6 +127,7 @@ public class gamesettings : MonoBehaviour {
         }
         catch (System.Exception e)
         {
+            if (sfxreader != null) sfxreader.Close();
         }
         try
         {
@@ -137,6 +139,7 @@ public class gamesettings : MonoBehaviour {
         catch (System.Exception e)
         {
             Debug.Log(e);
+            if (bgreader != null) bgreader.Close();
         }
         try
         {
@@ -148,6 +151,7 @@ public class gamesettings : MonoBehaviour {
         catch (System.Exception e)
         {
             Debug.Log(e);
+            if (touchsensereader != null) touchsensereader.Close();
         }
 		try
 		{
@@ -168,6 +172,7 @@ public class gamesettings : MonoBehaviour {
 		catch (System.Exception e)
 		{
 			
+			if (camreader != null) camreader.Close();
 		}
     }
     /// <summary>

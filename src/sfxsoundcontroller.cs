@@ -20,6 +20,7 @@ public class sfxsoundcontroller : MonoBehaviour {
         }
         catch(System.Exception e)
         {
+            if (sfxreader != null) sfxreader.Close();
             sfxwriter = new StreamWriter(Application.persistentDataPath + "/sfx");
             sfxwriter.WriteLine("0.5");
             sfxwriter.Close();
