@@ -109,16 +109,12 @@ public class FPSInputController : MonoBehaviour
         // Zoom adjust
         if (zoomIn.OnTouchRelease())
         {
-            int positv = 0;
-            positv += 1;
-            gunHanddle.ZoomAdjust(positv);
+            gunHanddle.ZoomAdjust(1);
         }
 
         if (zoomOut.OnTouchRelease())
         {
-            int negativ = 0;
-            negativ -= 1;
-            gunHanddle.ZoomAdjust(negativ);
+            gunHanddle.ZoomAdjust(-1);
         }
 
         //Shoot pressed
