@@ -184,8 +184,8 @@ public class gamesettings : MonoBehaviour {
         grafixreader.Close();
         grafixwriter = new StreamWriter(Application.persistentDataPath + "/grafix");
         // Convert.ToInt16 rounds to nearest with halves to even: 2.7 gives 3 and 2.5 gives 2.
-        grafixwriter.WriteLine((int)System.Convert.ToInt16(gfxslider.value));
-        QualitySettings.SetQualityLevel((int)System.Convert.ToInt16(gfxslider.value), true);
+        grafixwriter.WriteLine(System.Convert.ToInt16(gfxslider.value));
+        QualitySettings.SetQualityLevel(System.Convert.ToInt16(gfxslider.value), true);
         grafixwriter.Close();
     }
     public void sfxvol ()
@@ -214,7 +214,7 @@ public class gamesettings : MonoBehaviour {
 		camreader.Close ();
 		camwriter = new StreamWriter (Application.persistentDataPath + "/camreader");
 		// true is written as 1 and false as 0, matching the read in Update.
-		camwriter.WriteLine ((int)System.Convert.ToInt16(camtoggle.isOn));
+		camwriter.WriteLine (System.Convert.ToInt16(camtoggle.isOn));
 		camwriter.Close ();
 	}
     public void savegame()
